@@ -1,0 +1,9 @@
+namespace PelviRel
+{
+    /// <summary>
+    /// A reader (scanner) whose connection the main window holds.
+    /// </summary>
+    public class Scanner
+    {
+    }
+}
